@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+
+[Serializable]
+public class sizebasedonplatform : MonoBehaviour
+{
+    public sizebasedonplatform()
+    {
+    }
+
+    public virtual void Awake()
+    {
+        Debug.Log("Android build");
+         ((GUIText) this.GetComponent(typeof(GUIText))).fontSize =30;
+        Screen.SetResolution(1280, 720, true);
+    }
+
+    public virtual void Main()
+    {
+    }
+}
