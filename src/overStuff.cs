@@ -647,7 +647,7 @@ public class overStuff : MonoBehaviour
         {
             this.overText.text = "An ornate spherical object.";
         }
-        if (RuntimeServices.EqualityOperator(this.a, "key"))
+        if (RuntimeServices.EqualityOperator(this.a, "key1"))
         {
             this.overText.text = "A golden key?";
         }

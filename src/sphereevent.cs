@@ -24,8 +24,6 @@ public class sphereevent : MonoBehaviour
 
     public virtual void Main()
     {
-        // This looks up "Click Manager" with a space; if nothing has that exact name, Find returns
-        // null and this line throws.
-        this.play = (audiomanager)GameObject.Find("Click Manager").GetComponent(typeof(audiomanager));
+        this.play = (audiomanager)GameObject.Find("ClickManager").GetComponent(typeof(audiomanager));
     }
 }
