@@ -102,7 +102,7 @@ public static class Levels
         Engine.Named("timerText").AddComponent<sizebasedonplatform>();
         var finalTime = Engine.Named("gameoverstuff").AddComponent<GUIText>();
         Engine.Named("gameoverstuff").AddComponent<restartgame>();
-        var textures = Enumerable.Range(0, 4).Select(i => new Texture { name = new[] { "pointer", "sphere", "key", "capstone" }[i] }).ToArray();
+        var textures = new[] { "pointer", "sphere", "key", "capstone" }.Select(name => new Texture { name = name }).ToArray();
         var pointer = new GameObject("pointer");
         var pointerTexture = pointer.AddComponent<GUITexture>();
         pointerTexture.texture = textures[0];

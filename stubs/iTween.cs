@@ -113,18 +113,16 @@ public class iTween : MonoBehaviour
         tween.delay = args.ContainsKey("delay") ? Convert.ToSingle(args["delay"]) : 0;
         tween.time = args.ContainsKey("time") ? Convert.ToSingle(args["time"]) : 1;
         var transform = target.transform;
-        tween.read = () => kind == "move" ? transform.position : transform.eulerAngles;
-        tween.write = v =>
+        if (kind == "move")
         {
-            if (kind == "move")
-            {
-                transform.position = v;
-            }
-            else
-            {
-                transform.eulerAngles = v;
-            }
-        };
+            tween.read = () => transform.position;
+            tween.write = v => transform.position = v;
+        }
+        else
+        {
+            tween.read = () => transform.eulerAngles;
+            tween.write = v => transform.eulerAngles = v;
+        }
         return tween;
     }
 

@@ -112,7 +112,10 @@ namespace UnityEngine
                 {
                     calls.Remove(call);
                 }
-                call.due += call.rate;
+                else
+                {
+                    call.due += call.rate;
+                }
                 if (!call.target.dead && call.target.gameObject.alive)
                 {
                     Send(call.target, call.method);
