@@ -928,9 +928,8 @@ private GameObject rightcolumn;
 			iTween.MoveFrom(notebgo, iTween.Hash("z", 2 , "time", 0.2f, "islocal", true, "oncomplete", "noteOpened", "oncompletetarget",gameObject));
 			play.playPaper();
 				}
-				// This branch does not clear notecanopen, so note 3 can be clicked again while its
-				// slide is still running.
 				if (clicked == ("iitem15") && notecanopen == true){
+					notecanopen = false;
 					showNote ();
 					Debug.Log("ITEM 15 - NOTE 3 CLICKED");
 					itemUsed();

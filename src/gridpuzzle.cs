@@ -97,10 +97,10 @@ public class gridpuzzle : MonoBehaviour {
 		// after that every click here is ignored.
 		if (CM.camPOS == 13 && !globals.switch2done && Input.GetMouseButtonDown(0)){
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+			// clicked is cleared first, so clicking empty space presses no button or switch.
+			clicked = null;
 			if (Physics.Raycast(ray, out hit)){
 				Debug.Log(hit.collider.name);
-				// A miss keeps the previous name, so clicking empty space repeats the last button
-				// or switch action.
 				clicked = hit.collider.name;
 			}
 			// Each button toggles between 0 (raised, local z -0.06) and 1 (pressed, local z 0.01).

@@ -77,8 +77,8 @@ public class numbersstuff : MonoBehaviour
             {
                 ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 
-                // clicked is assigned only when the ray hits something. A click that hits nothing
-                // leaves the name from the previous hit in place.
+                // clicked is cleared first, so a click that hits nothing turns no dial.
+                clicked = null;
                 if (Physics.Raycast(ray, out hit))
                 {
 

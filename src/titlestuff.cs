@@ -14,8 +14,7 @@ public class titlestuff : MonoBehaviour
     private Ray ray;
     private RaycastHit hit;
     /// <summary>
-    /// Keeps the name from an earlier click, so a click that hits nothing repeats the last button's
-    /// action.
+    /// The name that the last click hit; a click that hits nothing clears it.
     /// </summary>
     private object clicked;
     private bool loadclicked;
@@ -37,6 +36,7 @@ public class titlestuff : MonoBehaviour
         {
             this.ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             RaycastHit raycastHit = default(RaycastHit);
+            this.clicked = null;
             if (Physics.Raycast(this.ray, out raycastHit))
             {
                 this.hit = raycastHit;

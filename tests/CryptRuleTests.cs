@@ -60,6 +60,7 @@ public class CryptRuleTests
             Game.Do("click number1l", "wait 1");
             Assert.Equal(angle, Game.Find("number1l").transform.eulerAngles.y);
         }
+        Assert.DoesNotContain("sound unlocksomething", Game.Do("tap 10 700"));
         Game.Do("click number2l", "click number2l", "click number3l", "click number1r", "click number2r", "click number3r");
         Assert.Contains("4 3 2   2 2 2", Game.Do("click number1l", "click number1l", "click number1l"));
         Assert.False(Game.Globals.coffinopened);

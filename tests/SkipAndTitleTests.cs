@@ -48,6 +48,7 @@ public class SkipAndTitleTests
 
         var links = Game.Do("click buttonpsi", "click buttonamazon", "click buttongoogle", "click buttonwalkthrough");
         Assert.Equal(4, links.Count(l => l.StartsWith("open http")));
+        Assert.DoesNotContain(Game.Do("tap 10 700"), l => l.StartsWith("open http"));
 
         var eye = Camera.main;
         Assert.Single(Game.Do("click buttonstart"), "load level 2");
