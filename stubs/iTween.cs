@@ -118,7 +118,7 @@ public class iTween : MonoBehaviour
             tween.read = () => transform.position;
             tween.write = v => transform.position = v;
         }
-        else
+        else if (kind == "rotate")
         {
             tween.read = () => transform.eulerAngles;
             tween.write = v => transform.eulerAngles = v;
