@@ -1139,22 +1139,22 @@ private GameObject rightcolumn;
    /// so inactive or renamed scene objects come back null and later clicks throw.
    /// </summary>
    public virtual void Main () {
-		globals=GetComponent(typeof(globalvars)) as globalvars;
+		globals=GetComponent<globalvars>();
 		//setup
 		gameoverstuff = GameObject.Find("gameoverstuff");
 		// gameoverstuff is found while still active and then hidden, because Find cannot locate it
 		// once inactive. The same applies to duststorm.
 		gameoverstuff.SetActive(false);
 		timerText.enabled = false;
-		timerstuff = gameObject.GetComponent(typeof(timerScript)) as timerScript;
+		timerstuff = gameObject.GetComponent<timerScript>();
 		coffinfront = GameObject.Find("coffinfront");
 		duststorm = GameObject.Find("DustStorm");
 		duststorm.SetActive(false);
 		flame1 = GameObject.Find("Flame1");
 		flame2 = GameObject.Find("Flame2");
-		play = gameObject.GetComponent(typeof(audiomanager)) as audiomanager;
-		cameratools = gameObject.GetComponent(typeof(cameramovetools)) as cameramovetools;
-		note = gameObject.GetComponent(typeof(noteset)) as noteset;
+		play = gameObject.GetComponent<audiomanager>();
+		cameratools = gameObject.GetComponent<cameramovetools>();
+		note = gameObject.GetComponent<noteset>();
 		sphereitem1 = GameObject.Find("sphereitem1");
 		sphereitem2 = GameObject.Find("sphereitem2");
 		sphereitem3 = GameObject.Find("sphereitem3");
@@ -1213,8 +1213,8 @@ private GameObject rightcolumn;
 		notebgo = GameObject.Find("notebg");
 		hideNote();
 		// The ball components come from the objects named sphere5 and sphere3.
-		ball1 = GameObject.Find("sphere5").GetComponent(typeof(ballcollide)) as ballcollide;
-		ball2 = GameObject.Find("sphere3").GetComponent(typeof(ballcollide)) as ballcollide;
+		ball1 = GameObject.Find("sphere5").GetComponent<ballcollide>();
+		ball2 = GameObject.Find("sphere3").GetComponent<ballcollide>();
 		arrowsHide();
 		arrowleftON();
 		arrowrightON();

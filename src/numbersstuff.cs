@@ -43,10 +43,10 @@ public class numbersstuff : MonoBehaviour
 		// deactivated here. Reordering these two lines would leave coffindust null when the puzzle
 		// is solved.
 		coffindust.SetActive (false);
-        play = (audiomanager)GameObject.Find("ClickManager").GetComponent(typeof(audiomanager));
-        globals = (globalvars)GameObject.Find("ClickManager").GetComponent(typeof(globalvars));
-        CM = (clickmanager)GameObject.Find("ClickManager").GetComponent(typeof(clickmanager));
-        cameratools = (cameramovetools)GameObject.Find("ClickManager").GetComponent(typeof(cameramovetools));
+        play = GameObject.Find("ClickManager").GetComponent<audiomanager>();
+        globals = GameObject.Find("ClickManager").GetComponent<globalvars>();
+        CM = GameObject.Find("ClickManager").GetComponent<clickmanager>();
+        cameratools = GameObject.Find("ClickManager").GetComponent<cameramovetools>();
         number1l = GameObject.Find("number1l");
         number2l = GameObject.Find("number2l");
         number3l = GameObject.Find("number3l");

@@ -42,12 +42,12 @@ public class overStuff : MonoBehaviour
     /// </summary>
     public virtual void Main()
     {
-        this.globals = (globalvars)this.GetComponent(typeof(globalvars));
+        this.globals = this.GetComponent<globalvars>();
         // The object must be named exactly "ClickManager", or Find returns null and every Update
         // that reads CM throws.
-        this.CM = (clickmanager)GameObject.Find("ClickManager").GetComponent(typeof(clickmanager));
+        this.CM = GameObject.Find("ClickManager").GetComponent<clickmanager>();
         this.overText.text = "You awake in a crypt!";
-        this.cameratools2 = (cameramovetools)this.gameObject.GetComponent(typeof(cameramovetools));
+        this.cameratools2 = this.gameObject.GetComponent<cameramovetools>();
     }
 
     /// <summary>
@@ -200,7 +200,7 @@ public class overStuff : MonoBehaviour
             this.pointerObject.SetActive(true);
             // Mouse pixels are divided by screen size to get 0..1 viewport units; on 1280x720 the
             // point (640,360) gives (0.5,0.5).
-            this.pointerObject.transform.position = new Vector3((float)Input.mousePosition.x / (float)Screen.width, (float)Input.mousePosition.y / (float)Screen.height, 0f);
+            this.pointerObject.transform.position = new Vector3(Input.mousePosition.x / Screen.width, Input.mousePosition.y / Screen.height, 0f);
         }
         else
         {

@@ -22,7 +22,7 @@ public class restartgame : MonoBehaviour
     {
         // This button has no label and no style, so it is an invisible 500x100 hit area centred at
         // the bottom of the screen.
-        if (GUI.Button(new Rect((float)(Screen.width / 2 - 250), (float)(Screen.height - 100), 500f, 100f), string.Empty, GUIStyle.none))
+        if (GUI.Button(new Rect(Screen.width / 2 - 250, Screen.height - 100, 500f, 100f), string.Empty, GUIStyle.none))
         {
             print("You clicked the button!");
             // The flag stops a second click from starting another scene load while the first one

@@ -12,7 +12,7 @@ public class sizebasedonplatform : MonoBehaviour
     public virtual void Awake()
     {
         Debug.Log("Android build");
-         ((GUIText) this.GetComponent(typeof(GUIText))).fontSize =30;
+         this.GetComponent<GUIText>().fontSize =30;
         Screen.SetResolution(1280, 720, true);
     }
 

@@ -24,6 +24,6 @@ public class sphereevent : MonoBehaviour
 
     public virtual void Main()
     {
-        this.play = (audiomanager)GameObject.Find("ClickManager").GetComponent(typeof(audiomanager));
+        this.play = GameObject.Find("ClickManager").GetComponent<audiomanager>();
     }
 }

@@ -29,7 +29,7 @@ public class timerScript : MonoBehaviour
 
     public virtual void Main()
     {
-        this.globals = (globalvars)GameObject.Find("ClickManager").GetComponent(typeof(globalvars));
+        this.globals = GameObject.Find("ClickManager").GetComponent<globalvars>();
     }
 
     public virtual void pauseTimer()

@@ -1,6 +1,5 @@
 // Engine stand-in, not Unity: the plain object model that src/ calls (Object, GameObject, Component,
 // Behaviour, MonoBehaviour, Transform). Engine.cs plays the engine's own side.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -70,8 +69,7 @@ namespace UnityEngine
             return component;
         }
 
-        public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
-        public Component GetComponent(Type type) { return components.Find(type.IsInstanceOfType); }
+        public T GetComponent<T>() where T : Component { return components.Find(c => c is T) as T; }
 
         public void SendMessage(string methodName, params object[] args)
         {
@@ -102,7 +100,6 @@ namespace UnityEngine
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
         public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 
         public Renderer renderer { get { return gameObject.renderer; } }
         public Collider collider { get { return gameObject.collider; } }
