@@ -16,8 +16,7 @@ public class adsunityskip : MonoBehaviour {
 	
 	public void OnGUI() 
     {
-		bool show = true;
-		if(gtext.enabled == show)
+		if(gtext.enabled)
 		{
 			// The button covers a 100 pixel band starting at mid-screen and only exists while
 			// gtext is enabled.

@@ -89,10 +89,6 @@ public class gridpuzzle : MonoBehaviour {
 	}
 	
 	public void Update () {
-		
-		bool bn;
-		
-		bn = true;
 		// Input is taken only while the camera sits at position 13 and until switch 2 is done;
 		// after that every click here is ignored.
 		if (CM.camPOS == 13 && !globals.switch2done && Input.GetMouseButtonDown(0)){
@@ -344,7 +340,7 @@ public class gridpuzzle : MonoBehaviour {
 				play.playLockedbox();
 				GameObject.Find("switch2").animation.Play();
 			}
-			else if (clicked == "switchback" && !globals.switch2done && globals.griddone == bn){
+			else if (clicked == "switchback" && !globals.switch2done && globals.griddone){
 				Debug.Log("SWITCH 2 DONE - GRID COMPLETED");
 				play.playLockedbox();
 				// Order matters: the ball gets gravity before switch2done is set and the camera

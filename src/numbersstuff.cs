@@ -70,8 +70,7 @@ public class numbersstuff : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool b = true;
-        if (CM.camPOS == 3 && !globals.numbersdone && globals.numbersactive == b)
+        if (CM.camPOS == 3 && !globals.numbersdone && globals.numbersactive)
         {
             if (Input.GetMouseButtonDown(0))
             {

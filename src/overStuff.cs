@@ -102,12 +102,11 @@ public class overStuff : MonoBehaviour
     /// </summary>
     public virtual void oPOS12()
     {
-        bool b = true;
         if (RuntimeServices.EqualityOperator(this.a, "inner") && !this.globals.switch1done)
         {
             this.overText.text = "A small dial in the middle with strange symbols on it.";
         }
-        else if (RuntimeServices.EqualityOperator(this.a, "inner") && this.globals.switch1done == b)
+        else if (RuntimeServices.EqualityOperator(this.a, "inner") && this.globals.switch1done)
         {
             this.overText.text = "This mechanism has been used!";
         }
@@ -115,7 +114,7 @@ public class overStuff : MonoBehaviour
         {
             this.overText.text = "A dial with the phases of the moon marked on it.";
         }
-        else if (RuntimeServices.EqualityOperator(this.a, "middle") && this.globals.switch1done == b)
+        else if (RuntimeServices.EqualityOperator(this.a, "middle") && this.globals.switch1done)
         {
             this.overText.text = "This mechanism has been used!";
         }
@@ -123,7 +122,7 @@ public class overStuff : MonoBehaviour
         {
             this.overText.text = "A large dial with various star symbols on it.";
         }
-        else if (RuntimeServices.EqualityOperator(this.a, "outer") && this.globals.switch1done == b)
+        else if (RuntimeServices.EqualityOperator(this.a, "outer") && this.globals.switch1done)
         {
             this.overText.text = "This mechanism has been used!";
         }
@@ -131,7 +130,7 @@ public class overStuff : MonoBehaviour
         {
             this.overText.text = "A large lever, possibly connected to the dials?";
         }
-        else if (RuntimeServices.EqualityOperator(this.a, "switchback") && this.globals.switch1done == b)
+        else if (RuntimeServices.EqualityOperator(this.a, "switchback") && this.globals.switch1done)
         {
             this.overText.text = "The lever has already been activated!";
         }
@@ -139,12 +138,11 @@ public class overStuff : MonoBehaviour
 
     public virtual void Inventoryiovers()
     {
-        bool b = true;
         if (RuntimeServices.EqualityOperator(this.a, "isprite") && !this.CM.inventoryopen)
         {
             this.overText.text = "Click to open inventory.";
         }
-        else if (RuntimeServices.EqualityOperator(this.a, "isprite") && this.CM.inventoryopen == b)
+        else if (RuntimeServices.EqualityOperator(this.a, "isprite") && this.CM.inventoryopen)
         {
             this.overText.text = "Click to close inventory.";
         }
@@ -155,7 +153,6 @@ public class overStuff : MonoBehaviour
     /// </summary>
     public virtual void oPOS13()
     {
-        bool b = true;
         if (RuntimeServices.EqualityOperator(this.a, "grid"))
         {
             this.overText.text = "A grid of buttons and a lever.";
@@ -174,7 +171,7 @@ public class overStuff : MonoBehaviour
         {
             this.overText.text = "Maybe I could topple this over?";
         }
-        else if (RuntimeServices.EqualityOperator(this.a, "tallthing1") && this.globals.tallthing1tipped == b)
+        else if (RuntimeServices.EqualityOperator(this.a, "tallthing1") && this.globals.tallthing1tipped)
         {
             this.overText.text = "";
         }
@@ -186,13 +183,10 @@ public class overStuff : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool f = true;
         this.ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-        RaycastHit raycastHit = default(RaycastHit);
         // With no hit, a keeps the previous name, so the last description stays on screen.
-        if (Physics.Raycast(this.ray, out raycastHit) && this.overActive)
+        if (Physics.Raycast(this.ray, out this.hit) && this.overActive)
         {
-            this.hit = raycastHit;
             this.a = this.hit.collider.name;
         }
         if (!this.cameratools2.cameramoving)
@@ -210,7 +204,7 @@ public class overStuff : MonoBehaviour
         // and wins whenever its name also matches an earlier one.
         this.Inventoryiovers();
         this.AnytimeOvers();
-        if (this.CM.inventoryopen == f)
+        if (this.CM.inventoryopen)
         {
             this.OverInventorystuff();
         }
@@ -279,14 +273,11 @@ public class overStuff : MonoBehaviour
 
     public virtual void OverInventorystuff()
     {
-        bool b = true;
-        // This comparison's result is discarded, so the line has no effect.
-        RuntimeServices.EqualityOperator(this.a, string.Empty);
-        if (RuntimeServices.EqualityOperator(this.a, "Inventorybg") && this.CM.inventoryopen == b)
+        if (RuntimeServices.EqualityOperator(this.a, "Inventorybg") && this.CM.inventoryopen)
         {
             this.overText.text = "Inventory.";
         }
-        else if (RuntimeServices.EqualityOperator(this.a, "PSIlogo") && this.CM.inventoryopen == b)
+        else if (RuntimeServices.EqualityOperator(this.a, "PSIlogo") && this.CM.inventoryopen)
         {
             this.overText.text = "Play more games at www.selvonexgames.example?";
         }
@@ -432,7 +423,6 @@ public class overStuff : MonoBehaviour
 
     public virtual void oPOS3()
     {
-        bool b = true;
         if (RuntimeServices.EqualityOperator(this.a, "tallthing2"))
         {
             this.overText.text = "A tall golden thing that has no use.";
@@ -467,7 +457,7 @@ public class overStuff : MonoBehaviour
         }
         if (RuntimeServices.EqualityOperator(this.a, "number1l") || RuntimeServices.EqualityOperator(this.a, "number2l") || RuntimeServices.EqualityOperator(this.a, "number3l") || RuntimeServices.EqualityOperator(this.a, "number1r") || RuntimeServices.EqualityOperator(this.a, "number2r") || RuntimeServices.EqualityOperator(this.a, "number3r"))
         {
-            if (this.globals.numbersactive == b)
+            if (this.globals.numbersactive)
             {
                 this.overText.text = "Some kind of spinning cube!";
             }
@@ -500,7 +490,6 @@ public class overStuff : MonoBehaviour
 
     public virtual void oPOS5()
     {
-        bool b = true;
         if (RuntimeServices.EqualityOperator(this.a, "corner1"))
         {
             this.overText.text = "This guidestone is extremly hot to the touch!";
@@ -513,7 +502,7 @@ public class overStuff : MonoBehaviour
         {
             this.overText.text = "This box is locked!";
         }
-        else if (RuntimeServices.EqualityOperator(this.a, "box1") && this.globals.box1opened == b || RuntimeServices.EqualityOperator(this.a, "boxlid") && this.globals.box1opened == b)
+        else if (RuntimeServices.EqualityOperator(this.a, "box1") && this.globals.box1opened || RuntimeServices.EqualityOperator(this.a, "boxlid") && this.globals.box1opened)
         {
             this.overText.text = "The box is already open!";
         }
@@ -549,7 +538,6 @@ public class overStuff : MonoBehaviour
 
     public virtual void oPOS7()
     {
-        bool b = true;
         if (RuntimeServices.EqualityOperator(this.a, "corner2"))
         {
             this.overText.text = "Another guidestone!";
@@ -562,7 +550,7 @@ public class overStuff : MonoBehaviour
         {
             this.overText.text = "Maybe I could move this loose slab?";
         }
-        else if (RuntimeServices.EqualityOperator(this.a, "slab2move2") && this.CM.slab2opened == b)
+        else if (RuntimeServices.EqualityOperator(this.a, "slab2move2") && this.CM.slab2opened)
         {
             this.overText.text = "The slab has been moved!";
         }
@@ -570,7 +558,7 @@ public class overStuff : MonoBehaviour
         {
             this.overText.text = "I could tip this thing over?";
         }
-        else if (RuntimeServices.EqualityOperator(this.a, "tallthing2") && this.globals.tallthing2tipped == b)
+        else if (RuntimeServices.EqualityOperator(this.a, "tallthing2") && this.globals.tallthing2tipped)
         {
             this.overText.text = "This thing is of no use to me now.";
         }
@@ -586,7 +574,6 @@ public class overStuff : MonoBehaviour
 
     public virtual void oPOS8()
     {
-        bool b = true;
         if (RuntimeServices.EqualityOperator(this.a, "corner3"))
         {
             this.overText.text = "This guidestone also has a weird mystical flame coming from it!";
@@ -599,7 +586,7 @@ public class overStuff : MonoBehaviour
         {
             this.overText.text = "This slab is loose.";
         }
-        else if (RuntimeServices.EqualityOperator(this.a, "slab2move1") && this.CM.slab1opened == b)
+        else if (RuntimeServices.EqualityOperator(this.a, "slab2move1") && this.CM.slab1opened)
         {
             this.overText.text = "I already moved this slab!";
         }
@@ -607,7 +594,7 @@ public class overStuff : MonoBehaviour
         {
             this.overText.text = "Maybe I could topple this over?";
         }
-        else if (RuntimeServices.EqualityOperator(this.a, "tallthing1") && this.globals.tallthing1tipped == b)
+        else if (RuntimeServices.EqualityOperator(this.a, "tallthing1") && this.globals.tallthing1tipped)
         {
             this.overText.text = "This thing has no use to me now.";
         }

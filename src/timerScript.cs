@@ -65,8 +65,7 @@ public class timerScript : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        bool b = true;
-        if (this.timeron == b)
+        if (this.timeron)
         {
             this.overallTime = Time.time;
             this.guiTime = Time.time - this.startTime;

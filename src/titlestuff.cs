@@ -31,15 +31,12 @@ public class titlestuff : MonoBehaviour
 
     public virtual void Update()
     {
-        bool b = true;
         if (Input.GetMouseButtonDown(0))
         {
             this.ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-            RaycastHit raycastHit = default(RaycastHit);
             this.clicked = null;
-            if (Physics.Raycast(this.ray, out raycastHit))
+            if (Physics.Raycast(this.ray, out this.hit))
             {
-                this.hit = raycastHit;
                 print(this.hit.collider.name);
                 this.clicked = this.hit.collider.name;
             }
@@ -68,7 +65,7 @@ public class titlestuff : MonoBehaviour
             if (RuntimeServices.EqualityOperator(this.clicked, "creditsbg"))
             {
                 print("CREDITS BG CLICKED");
-                if (this.creditson == b)
+                if (this.creditson)
                 {
                     this.creditson = false;
                     this.creditsbg.SetActive(false);
@@ -109,7 +106,6 @@ public class titlestuff : MonoBehaviour
     /// </summary>
     public virtual void Main()
     {
-        GameObject gameObject = this.gameObject;
         Hash hash = new Hash();
 
         
@@ -117,7 +113,7 @@ public class titlestuff : MonoBehaviour
         hash.Add("audiosource", this.TITLEMUSIC);
         hash.Add("volume", 1f);
         hash.Add("time", 4);
-        iTween.AudioTo(gameObject, hash);
+        iTween.AudioTo(this.gameObject, hash);
         // Find only returns active objects, so creditsbg must be active in the scene when the
         // lookup runs. After it is deactivated, the reference kept here is the only way to show it
         // again.
