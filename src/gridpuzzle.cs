@@ -1,9 +1,6 @@
 using UnityEngine;
 
 public class gridpuzzle : MonoBehaviour {
-	public gridpuzzle() {
-	}
-	
 	private Ray ray;
 	
 	private RaycastHit hit;

@@ -5,10 +5,6 @@ using UnityEngine;
 [Serializable]
 public class pointer : MonoBehaviour
 {
-    public pointer()
-    {
-    }
-
     public virtual void Main()
     {
     }

@@ -6,9 +6,6 @@ using UnityEngine;
 public class restartgame : MonoBehaviour
 {
     private bool loadclicked;
-    public restartgame()
-    {
-    }
 
     public virtual void Main()
     {

@@ -5,10 +5,6 @@ using UnityEngine;
 [Serializable]
 public class rotator : MonoBehaviour
 {
-    public rotator()
-    {
-    }
-
     public virtual void Main()
     {
     }

@@ -6,9 +6,6 @@ using UnityEngine;
 public class setupversions : MonoBehaviour
 {
     public GUIText GUIovertext;
-    public setupversions()
-    {
-    }
 
     /// <summary>
     /// Awake runs before any Start, so the font size and resolution are set before the first frame

@@ -5,10 +5,6 @@ using UnityEngine;
 [Serializable]
 public class sizebasedonplatform : MonoBehaviour
 {
-    public sizebasedonplatform()
-    {
-    }
-
     public virtual void Awake()
     {
         Debug.Log("Android build");

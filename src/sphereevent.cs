@@ -6,9 +6,6 @@ using UnityEngine;
 public class sphereevent : MonoBehaviour
 {
     public audiomanager play;
-    public sphereevent()
-    {
-    }
 
     public virtual void playbangSound()
     {

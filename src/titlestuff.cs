@@ -21,9 +21,6 @@ public class titlestuff : MonoBehaviour
     public AudioSource TITLEMUSIC;
     private GameObject creditsbg;
     private bool creditson;
-    public titlestuff()
-    {
-    }
 
     public virtual void displayGUI(bool onoroff)
     {
