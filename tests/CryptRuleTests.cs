@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules that the crypt's jobs rest on. The disks start at random: their state is read from the scripts.</summary>
+/// <summary>The rules that the crypt's puzzles rest on. The disks start at random: their state is read from the scripts.</summary>
 public class CryptRuleTests
 {
     [Fact]

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 7 to 27: the crypt, level 2, played through the player's commands.</summary>
+/// <summary>The crypt, level 2, played through the player's commands.</summary>
 public class CryptTests
 {
     private static Transform Eye { get { return Game.Find("Main Camera").transform; } }

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 6: levels 0 and 1.</summary>
+/// <summary>Levels 0 and 1: the skip screen and the title.</summary>
 public class SkipAndTitleTests
 {
     [Fact]
